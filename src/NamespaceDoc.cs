@@ -1,0 +1,8 @@
+namespace Shell.NET.TextReplaceW {
+	/// <summary>
+	/// Namespace Shell.NET.TextReplaceW.
+	/// </summary>
+	class NamespaceDoc {
+	}
+
+} // Shell.NET.TextReplaceW
