@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using LR.Windows.Forms;
 
 namespace LR.App {
@@ -68,7 +67,7 @@ namespace LR.App {
 		public void Load() {
 			m_values.Clear();
 			if (File.Exists(m_path)) {
-				foreach (string line in File.ReadAllLines(m_path, Encoding.UTF8)) {
+				foreach (string line in File.ReadAllLines(m_path)) {
 					int eq = line.IndexOf('=');
 					if (eq >= 0) {
 						m_values[line.Substring(0, eq)] = line.Substring(eq + 1);
@@ -83,7 +82,7 @@ namespace LR.App {
 				lines.Add(pair.Key + "=" + pair.Value);
 			}
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(m_path)));
-			File.WriteAllLines(m_path, lines.ToArray(), Encoding.UTF8);
+			File.WriteAllLines(m_path, lines.ToArray());
 		}
 
 		/// <summary>
