@@ -92,6 +92,7 @@ namespace LR.Windows.Forms {
 
 		public string Key {
 			get { return m_key; }
+			// Setting the tip now joins the control to the tooltip before the pointer first enters it.
 			set { m_key = value; OnMouseEnter(m_control, EventArgs.Empty); }
 		}
 

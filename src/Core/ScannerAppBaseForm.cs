@@ -29,6 +29,8 @@ namespace Shell.NET.Core.Forms {
 
 		public ScannerAppBaseForm(AppConfig config, CmdLineApp app) {
 			m_config = config;
+			// The layouts are in pixels: Mono's scaling from AutoScaleBaseSize would widen the window
+			// and push the boxes anchored at the right out of it.
 			AutoScaleMode = AutoScaleMode.None;
 			m_listResults.Dock = DockStyle.Fill;
 			m_tabHeader.Dock = DockStyle.Top;
