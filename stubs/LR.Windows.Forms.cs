@@ -96,7 +96,7 @@ namespace LR.Windows.Forms {
 			set { m_key = value; OnMouseEnter(m_control, EventArgs.Empty); }
 		}
 
-		public static string GetString(string key) {
+		private static string GetString(string key) {
 			Assembly program = Assembly.GetEntryAssembly();
 			// A test host has no entry assembly, and so no table.
 			if (program == null) {
