@@ -22,6 +22,10 @@ namespace Shell.NET.Core.Engines {
 		private string m_replacement;
 		private string m_fname;
 		private string m_text;
+		// Across lines: the line where the text from m_counted on starts, so that each match counts
+		// only the line breaks since the one before it.
+		private long m_lineno;
+		private int m_counted;
 
 		public bool OptBackup { get; set; }
 		public bool OptRegex { get; set; }
@@ -49,6 +53,8 @@ namespace Shell.NET.Core.Engines {
 		protected override void ProcessFile(string fname) {
 			m_fname = fname;
 			m_text = File.ReadAllText(fname, OptEncoding);
+			m_lineno = 1;
+			m_counted = 0;
 			string result = OptMultiline ? m_regex.Replace(m_text, new MatchEvaluator(OnMatch)) : ReplaceLines();
 			if (result != m_text) {
 				if (OptBackup) {
@@ -83,11 +89,11 @@ namespace Shell.NET.Core.Engines {
 		private string OnMatch(Match match) {
 			string replaced = match.Result(m_replacement);
 			if (OptNotifyReplace && OnPatternFound != null) {
-				long lineno = 1;
-				for (int i = m_text.IndexOf('\n'); i >= 0 && i < match.Index; i = m_text.IndexOf('\n', i + 1)) {
-					lineno++;
+				for (int i = m_text.IndexOf('\n', m_counted); i >= 0 && i < match.Index; i = m_text.IndexOf('\n', i + 1)) {
+					m_lineno++;
+					m_counted = i + 1;
 				}
-				OnPatternFound(m_fname, lineno, replaced);
+				OnPatternFound(m_fname, m_lineno, replaced);
 			}
 			return replaced;
 		}
