@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using LR.Windows.Forms;
 
 namespace LR.App {
@@ -14,7 +13,8 @@ namespace LR.App {
 	public abstract class CmdLineApp {
 
 		/// <summary>
-		/// The name of the program's assembly, which is the entry assembly but under a test host.
+		/// The name of the assembly that holds the program's class; unlike the entry assembly, it stays
+		/// the program's under a test host.
 		/// </summary>
 		public readonly string APP_NAME;
 		protected AppConfig m_config;
